@@ -25,7 +25,7 @@ namespace JalraDor
                 // The path is built from this assembly's own location, not the working directory,
                 // so launching from elsewhere still finds the companion.
                 var folderpath = new FileInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).DirectoryName;
-                psi.FileName = folderpath + @"\" + "PelviLor.exe";
+                psi.FileName = folderpath + Path.DirectorySeparatorChar + "PelviLor.exe";
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
                 psi.CreateNoWindow = true;
                 Process.Start(psi);
