@@ -24,7 +24,7 @@ namespace JalraDor
                 ProcessStartInfo psi = new ProcessStartInfo();
                 // The path is built from this assembly's own location, not the working directory,
                 // so launching from elsewhere still finds the companion.
-                var folderpath = new FileInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).DirectoryName;
+                var folderpath = new FileInfo(Assembly.GetExecutingAssembly().Location).DirectoryName;
                 psi.FileName = folderpath + Path.DirectorySeparatorChar + "PelviLor.exe";
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
                 psi.CreateNoWindow = true;
