@@ -37,8 +37,8 @@ namespace JalraDor
 
             // The name is matched without the ".exe" extension, and any process with that name in
             // the session counts as running.
-            Process[] pname = Process.GetProcessesByName("PelviLor");
-            if (pname.Length >= 1)
+            Process[] processes = Process.GetProcessesByName("PelviLor");
+            if (processes.Length >= 1)
             {
                 return true;
             }
